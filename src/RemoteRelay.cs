@@ -42,7 +42,7 @@ namespace EthernetControl
             int remotePort = 55555;
             Byte[] sendBytes = new byte[] { 0xFF , 0x04 , 0x02 , 0xFB };
             UdpClient udpsends = new UdpClient(localPort, AddressFamily.InterNetwork);
-            IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, remotePort);
+            IPEndPoint ep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastAddress), remotePort);
             udpsends.Connect(ep);
             udpsends.Send(sendBytes, sendBytes.Length);
             // Closing this client first frees local port 55555 for the receiving client bound

@@ -217,14 +217,22 @@ namespace EthernetControl
         }
 
         /// <summary>
-        /// Loops until Read returns 0 when the board closes the connection; each Read is handled as
-        /// one message.
+        /// Loops until Read returns 0 when the board closes the connection, or throws when Close
+        /// closes it under the read; either ends the thread quietly. Each Read is handled as one
+        /// message.
         /// </summary>
         void ListenThread()
         {
             while (true)
             {
-                receivedDataLength = stream.Read(receiveBuffer, 0, Math.Min(client.ReceiveBufferSize, receiveBuffer.Length));
+                try
+                {
+                    receivedDataLength = stream.Read(receiveBuffer, 0, Math.Min(client.ReceiveBufferSize, receiveBuffer.Length));
+                }
+                catch
+                {
+                    break;
+                }
                 if (receivedDataLength <= 0)
                     break;
                 receivedData = new byte[receivedDataLength];

@@ -95,5 +95,18 @@ namespace EthernetControl.Tests
             Assert.False(board1.Relays[2]);
             Assert.Equal(row1, Row(table.Rows[0]));
         }
+
+        [Fact]
+        public void ClosingTheFormClosesEachBoardsConnection()
+        {
+            Connect(() => { });
+            Assert.Equal(1, board1.Clients);
+            Assert.Equal(1, board2.Clients);
+
+            form.Close();
+
+            WaitFor(() => board1.Clients == 0 && board2.Clients == 0);
+            Thread.Sleep(200);
+        }
     }
 }

@@ -106,7 +106,6 @@ namespace EthernetControl.Tests
             form.Close();
 
             WaitFor(() => board1.Clients == 0 && board2.Clients == 0);
-            Thread.Sleep(200);
         }
     }
 }

@@ -20,6 +20,16 @@ namespace EthernetControl
 
         private void button1_Click(object sender, EventArgs e)
         {
+            // A second press first ends the previous discovery and closes the boards it found, so
+            // each board is listed once.
+            if (rr != null)
+            {
+                rr.Close();
+                foreach (RemoteRelayDevice rdvc in devices)
+                    rdvc.Close();
+                devices.Clear();
+                DeviceTable.Rows.Clear();
+            }
             rr = new RemoteRelay();
             rr.NewDeviceFound += new NewDeviceFoundEventHandler(rr_NewDeviceFound);
             rr.FindDevices();
@@ -49,11 +59,16 @@ namespace EthernetControl
         }
 
         /// <summary>
-        /// Runs on the device's listener thread. The row is found by the device's position in
-        /// devices.
+        /// Raised on the device's listener thread; the cells are written on the UI thread. The row
+        /// is found by the device's position in devices.
         /// </summary>
         private void NewDevice_DataReceived(object sender, EventArgs e)
         {
+            if (DeviceTable.InvokeRequired)
+            {
+                DeviceTable.Invoke(new DataReceivedEventHandler(NewDevice_DataReceived), sender, e);
+                return;
+            }
             RemoteRelayDevice rrd = (RemoteRelayDevice)sender;
             DeviceTable.Rows[devices.IndexOf(rrd)].Cells[4].Value = rrd.Relay1 ? "Açık" : "Kapalı";
             DeviceTable.Rows[devices.IndexOf(rrd)].Cells[5].Value = rrd.Relay2 ? "Açık" : "Kapalı";

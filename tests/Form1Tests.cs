@@ -68,6 +68,9 @@ namespace EthernetControl.Tests
         [Fact]
         public void BaglanShowsEachBoardWithItsStatusAndSkipsShortReplies()
         {
+            Thread ui = Thread.CurrentThread;
+            bool offUiThread = false;
+            table.CellValueChanged += (sender, e) => offUiThread |= Thread.CurrentThread != ui;
             Connect(() =>
             {
                 using (UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.5"), 0)))
@@ -79,6 +82,7 @@ namespace EthernetControl.Tests
             Assert.Equal(2, table.Rows.Count);
             Assert.Equal(new object[] { "127.0.0.3", "127.0.0.1", "02-00-7F-00-00-03", "Kart 1", "Kapalı", "Kapalı", "Kapalı", "Kapalı", 24, 45 }, Row(table.Rows[0]));
             Assert.Equal(new object[] { "127.0.0.4", "127.0.0.1", "02-00-7F-00-00-04", "Kart 2", "Açık", "Kapalı", "Kapalı", "Kapalı", 31, 60 }, Row(table.Rows[1]));
+            Assert.False(offUiThread, "status cells written off the UI thread");
         }
 
         [Fact]

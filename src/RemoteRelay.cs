@@ -43,13 +43,11 @@ namespace EthernetControl
             Byte[] sendBytes = new byte[] { 0xFF , 0x04 , 0x02 , 0xFB };
             UdpClient udpsends = new UdpClient(localPort, AddressFamily.InterNetwork);
             IPEndPoint ep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastAddress), remotePort);
-            udpsends.Connect(ep);
-            udpsends.Send(sendBytes, sendBytes.Length);
-            // Closing this client first frees local port 55555 for the receiving client bound
-            // below.
-            udpsends.Close();
+            // Sent unconnected, so this client, bound to local port 55555, also receives the
+            // replies, even those that come back at once.
+            udpsends.Send(sendBytes, sendBytes.Length, ep);
             recvEp = new IPEndPoint(IPAddress.Any, 0);
-            udpResponse = new UdpClient(localPort);
+            udpResponse = udpsends;
             // A Windows Forms timer ticks on the UI thread; its first tick ends discovery.
             tmr = new System.Windows.Forms.Timer();
             tmr.Tick += new EventHandler(tmr_Tick);
@@ -65,7 +63,17 @@ namespace EthernetControl
         {
             while (true)
             {
-                byte[] recvBytes = udpResponse.Receive(ref recvEp);
+                byte[] recvBytes;
+                // Receive throws once the timer or Close closes the socket; that ends the thread
+                // quietly.
+                try
+                {
+                    recvBytes = udpResponse.Receive(ref recvEp);
+                }
+                catch
+                {
+                    break;
+                }
                 // Replies shorter than 19 bytes cannot hold the address fields and are skipped.
                 if (recvBytes == null || recvBytes.Length < 19)
                     continue;

@@ -177,8 +177,6 @@ namespace RelayBoards
                     byte[] request = udp.Receive(ref requester);
                     if (request.Length != 4 || request[0] != 0xFF || request[1] != 0x04 || request[2] != 0x02 || request[3] != 0xFB)
                         continue;
-                    // The program binds its receiving socket only after it has sent the request.
-                    Thread.Sleep(50);
                     foreach (Board board in boards)
                         board.Answer(requester);
                 }

@@ -218,8 +218,8 @@ namespace EthernetControl
 
         /// <summary>
         /// Loops until Read returns 0 when the board closes the connection, or throws when Close
-        /// closes it under the read; either ends the thread quietly. Each Read is handled as one
-        /// message.
+        /// closes it under the read; either ends the thread quietly and sets Connected to false.
+        /// Each Read is handled as one message.
         /// </summary>
         void ListenThread()
         {
@@ -255,6 +255,7 @@ namespace EthernetControl
                 // Raised on this thread after every read, parsed or not.
                 OnDataReceived(EventArgs.Empty);
             }
+            Connected = false;
         }
 
         protected virtual void OnDataReceived(EventArgs e)

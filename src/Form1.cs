@@ -20,13 +20,11 @@ namespace EthernetControl
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // A second press first ends the previous discovery and closes the boards it found, so
-            // each board is listed once.
+            // A second press first ends the previous discovery and closes the boards it found, as
+            // closing the form does, so each board is listed once.
             if (rr != null)
             {
-                rr.Close();
-                foreach (RemoteRelayDevice rdvc in devices)
-                    rdvc.Close();
+                Form1_FormClosing(sender, null);
                 devices.Clear();
                 DeviceTable.Rows.Clear();
             }

@@ -53,7 +53,7 @@ namespace EthernetControl
             tmr.Tick += new EventHandler(tmr_Tick);
             tmr.Enabled = true;
             tmr.Interval = 60000;
-            timeMute = DateTime.Now.Minute;
+            startMinute = DateTime.Now.Minute;
             tmr.Start();
             threadListen = new Thread(ListenThread);
             threadListen.Start();
@@ -123,7 +123,7 @@ namespace EthernetControl
 
         
 
-        private int timeMute;
+        private int startMinute;
         /// <summary>
         /// Closing the socket ends discovery; replies after this are not seen.
         /// </summary>
@@ -135,7 +135,7 @@ namespace EthernetControl
             
         }
 
-        #region Event Invatcer
+        #region Event Invoker
         protected virtual void OnNewDeviceFound(EventArgs e)
         {
             if (NewDeviceFound != null)

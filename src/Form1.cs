@@ -85,8 +85,7 @@ namespace EthernetControl
         {
             if (this.DeviceTable.InvokeRequired)
             {
-                updateRowsDelegate dlgt = new updateRowsDelegate(updateRows);
-                DeviceTable.Invoke(dlgt, row);
+                DeviceTable.Invoke(new updateRowsDelegate(updateRows), row);
             }
             else
             {

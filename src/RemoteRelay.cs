@@ -95,15 +95,13 @@ namespace EthernetControl
             {
                 tmpChar[i] = (char)recvBytes[i + 19];
             }
-            string appName = new String(tmpChar);
-            return appName;
+            return new String(tmpChar);
         }
         private string GetIPAddress(byte[] recvBytes)
         {
             byte[] ip = new byte[4];
             Array.Copy(recvBytes, 5, ip, 0, 4);
-            IPAddress ipAddress = new IPAddress(ip);
-            return ipAddress.ToString();
+            return new IPAddress(ip).ToString();
         }
         /// <summary>
         /// Bytes 9-14 as hyphenated hex, e.g. "00-1A-2B-3C-4D-5E".

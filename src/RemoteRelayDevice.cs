@@ -122,7 +122,7 @@ namespace EthernetControl
         {
             try
             {
-                client = new TcpClient(IpAddress.ToString(), 2000);
+                client = new TcpClient(IpAddress, 2000);
                 client.ReceiveBufferSize = receiveBuffer.Length;
                 stream = client.GetStream();
                 threadListen = new Thread(ListenThread);
@@ -247,10 +247,10 @@ namespace EthernetControl
                     
                     // Relay bits: 0x40 relay 1, 0x80 relay 2, 0x10 relay 3, 0x20 relay 4. Byte 3 =
                     // 0x50 means relays 1 and 3 on.
-                    this.Relay1 = ((receivedData[3] & 0x40) == 0x40) ? true : false;
-                    this.Relay2 = ((receivedData[3] & 0x80) == 0x80) ? true : false;
-                    this.Relay3 = ((receivedData[3] & 0x10) == 0x10) ? true : false;
-                    this.Relay4 = ((receivedData[3] & 0x20) == 0x20) ? true : false;
+                    this.Relay1 = (receivedData[3] & 0x40) == 0x40;
+                    this.Relay2 = (receivedData[3] & 0x80) == 0x80;
+                    this.Relay3 = (receivedData[3] & 0x10) == 0x10;
+                    this.Relay4 = (receivedData[3] & 0x20) == 0x20;
                 }
                 // Raised on this thread after every read, parsed or not.
                 OnDataReceived(EventArgs.Empty);

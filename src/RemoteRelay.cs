@@ -41,13 +41,12 @@ namespace EthernetControl
             int localPort = 55555;
             int remotePort = 55555;
             Byte[] sendBytes = new byte[] { 0xFF , 0x04 , 0x02 , 0xFB };
-            UdpClient udpsends = new UdpClient(localPort, AddressFamily.InterNetwork);
+            udpResponse = new UdpClient(localPort, AddressFamily.InterNetwork);
             IPEndPoint ep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastAddress), remotePort);
             // Sent unconnected, so this client, bound to local port 55555, also receives the
             // replies, even those that come back at once.
-            udpsends.Send(sendBytes, sendBytes.Length, ep);
+            udpResponse.Send(sendBytes, sendBytes.Length, ep);
             recvEp = new IPEndPoint(IPAddress.Any, 0);
-            udpResponse = udpsends;
             // A Windows Forms timer ticks on the UI thread; its first tick ends discovery.
             tmr = new System.Windows.Forms.Timer();
             tmr.Tick += new EventHandler(tmr_Tick);
